@@ -1,0 +1,61 @@
+using UnityEngine;
+
+/// <summary>
+/// Handles the lesson controls. flecha picks the action, which only runs in the scene named
+/// "Clase".
+/// </summary>
+public class ControladorTextoClase : MonoBehaviour {
+
+	public int flecha ;
+	
+	 public void OnTouchUp(int fingerId){
+		
+		// 3 replays the current paragraph and cancels pending heard-marking.
+		if(flecha ==3 && Application.loadedLevelName.Equals("Clase")){
+			Clase.numero =0;
+			Clase.activado =true;
+			Clase.detenerRutina = false;
+			
+		}
+		// 4 pauses; 5 resumes.
+		if(flecha ==4 && Application.loadedLevelName.Equals("Clase")){
+			
+			Clase.numero =1;
+			Clase.desactivarAudio =true;
+			
+		}
+		if(flecha ==5 && Application.loadedLevelName.Equals("Clase")){
+			Clase.numero =0;
+			Clase.activarAudio =true;
+			
+		}
+		
+		// Coroutines stop on the next frame. Playback is requested only after the delay, so Clase
+		// has already picked up the new language.
+		if(flecha==6 && Application.loadedLevelName.Equals("Clase")){
+			Clase.detenerRutina = false;
+			Clase.rutina1 =true;
+			SettingsManager.SetIdioma("en");
+			Invoke("activar",.5f);
+		}
+		if(flecha==7 && Application.loadedLevelName.Equals("Clase")){
+			
+			Clase.detenerRutina = false;
+			Clase.rutina1 =true;
+			SettingsManager.SetIdioma("es");
+			Invoke ("activar",.3f);
+		}
+		
+		
+	}
+	// Update is called once per frame
+	void Update () {
+		
+		
+		
+		
+	}
+	void activar(){
+		Clase.activado = true;
+	}
+}
