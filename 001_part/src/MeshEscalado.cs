@@ -22,9 +22,8 @@ public class MeshEscalado : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// Integer division: width/height truncates before scaling, so 1024x768 gives 1 times size,
-		// which with the default 0.02 rounds to font size 0.
-		cambio.fontSize = (int)((Screen.width/Screen.height)*size);
+		// Size follows screen width, as in TextoEscalado; 1024 wide with 0.02 gives 20.
+		cambio.fontSize = (int)(Screen.width*size);
 		// Later flags override earlier ones; with several set, the last checked wins.
 		if(negrita == true)
 		{

@@ -73,10 +73,10 @@ namespace UnityEngine
 
 		public Vector3 ScreenToWorldPoint(Vector3 position)
 		{
-			float height = 2 * orthographicSize;
+			float perPixel = 2 * orthographicSize / Screen.height;
 			return new Vector3(
-				transform.position.x + (position.x / Screen.width - 0.5f) * height * aspect,
-				transform.position.y + (position.y / Screen.height - 0.5f) * height,
+				transform.position.x + (position.x - Screen.width / 2f) * perPixel * (aspect * Screen.height / Screen.width),
+				transform.position.y + (position.y - Screen.height / 2f) * perPixel,
 				transform.position.z + position.z);
 		}
 
