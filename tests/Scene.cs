@@ -21,17 +21,23 @@ public abstract class Scene
 	}
 
 	/// <summary>An object at a world point (one unit is one pixel, the screen's middle is 0, 0).</summary>
-	protected static GameObject Objeto(string nombre, float x, float y)
+	protected static GameObject Objeto(string nombre, float x = 0, float y = 0, GameObject padre = null)
 	{
 		GameObject go = new GameObject(nombre);
 		go.transform.position = new Vector3(x, y, 0);
+		if (padre != null) go.transform.parent = padre.transform;
 		return go;
 	}
 
-	/// <summary>A 40 x 40 button at a world point with the given script.</summary>
-	protected static T Boton<T>(float x, float y) where T : Component
+	protected static TextMesh Texto(string nombre, GameObject padre = null)
 	{
-		GameObject go = Objeto(typeof(T).Name, x, y);
+		return (TextMesh)Objeto(nombre, 0, 0, padre).AddComponent(typeof(TextMesh));
+	}
+
+	/// <summary>A 40 x 40 button at a world point with the given script.</summary>
+	protected static T Boton<T>(float x, float y, GameObject padre = null) where T : Component
+	{
+		GameObject go = Objeto(typeof(T).Name, x, y, padre);
 		((BoxCollider)go.AddComponent(typeof(BoxCollider))).size = new Vector3(40, 40, 1);
 		return (T)go.AddComponent(typeof(T));
 	}

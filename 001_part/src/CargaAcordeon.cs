@@ -19,7 +19,7 @@ public class CargaAcordeon : MonoBehaviour
 	{
 		// An empty summary turns on the placeholder object and turns off dragging, since there is
 		// nothing to scroll.
-		if (SettingsManager.GetDatosAcordeonES(1) == string.Empty)
+		if ((SettingsManager.GetIdioma() == "en" ? SettingsManager.GetDatosAcordeonEN(1) : SettingsManager.GetDatosAcordeonES(1)) == string.Empty)
 		{
 			print("vacio");
 

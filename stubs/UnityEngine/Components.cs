@@ -66,7 +66,7 @@ namespace UnityEngine
 		{
 			get
 			{
-				GameObject go = GameObject.scene.Find(o => o.active && o.camera != null);
+				GameObject go = GameObject.scene.Find(o => o.activeInHierarchy && o.camera != null);
 				return go ? go.camera : null;
 			}
 		}

@@ -150,7 +150,7 @@ namespace UnityEngine
 			foreach (GameObject go in GameObject.scene)
 			{
 				BoxCollider box = go.GetComponent(typeof(BoxCollider)) as BoxCollider;
-				if (!go.active || box == null || !box.enabled) continue;
+				if (!go.activeInHierarchy || box == null || !box.enabled) continue;
 				float d = box.Hit(ray);
 				if (d >= 0 && d <= distance && d < nearest)
 				{

@@ -118,10 +118,23 @@ namespace UnityEngine
 		/// <summary>Mouse down on a screen point for one frame, up the next.</summary>
 		public static void Click(float x, float y)
 		{
+			Press(x, y);
+			Release(x, y);
+		}
+
+		/// <summary>Mouse button down on a screen point, for one frame.</summary>
+		public static void Press(float x, float y)
+		{
 			Input.mousePosition = new Vector3(x, y, 0);
 			Input.fireDown = true;
 			Frame();
 			Input.fireDown = false;
+		}
+
+		/// <summary>Mouse button up on a screen point, for one frame.</summary>
+		public static void Release(float x, float y)
+		{
+			Input.mousePosition = new Vector3(x, y, 0);
 			Input.fireUp = true;
 			Frame();
 			Input.fireUp = false;

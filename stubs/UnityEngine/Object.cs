@@ -127,17 +127,27 @@ namespace UnityEngine
 
 		public Transform transform { get; private set; }
 		public bool activeSelf { get { return active; } }
+
+		/// <summary>Active, and so is every parent.</summary>
+		public bool activeInHierarchy
+		{
+			get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
+		}
 		public Renderer renderer { get { return GetComponent(typeof(Renderer)) as Renderer; } }
 		public Collider collider { get { return GetComponent(typeof(Collider)) as Collider; } }
 		public AudioSource audio { get { return GetComponent(typeof(AudioSource)) as AudioSource; } }
 		public Camera camera { get { return GetComponent(typeof(Camera)) as Camera; } }
 
-		internal bool Live { get { return !destroyed && !asset && active; } }
+		internal bool Live { get { return !destroyed && !asset && activeInHierarchy; } }
 
 		public void SetActive(bool value)
 		{
 			active = value;
-			if (Live) foreach (Component c in components.ToArray()) Host.Wake(c);
+			// Objects shown with it, children included, wake now.
+			foreach (GameObject go in scene.ToArray())
+			{
+				if (go.Live) foreach (Component c in go.components.ToArray()) Host.Wake(c);
+			}
 		}
 
 		public Component AddComponent(Type componentType)
@@ -184,7 +194,7 @@ namespace UnityEngine
 		/// <summary>An active object of the scene with that name, or null.</summary>
 		public static GameObject Find(string name)
 		{
-			return scene.Find(go => go.active && go.name == name);
+			return scene.Find(go => go.activeInHierarchy && go.name == name);
 		}
 
 		internal void Kill()
@@ -231,8 +241,10 @@ namespace UnityEngine
 		}
 	}
 
+	/// <summary>The parent only decides what is active; children do not move with it.</summary>
 	public class Transform : Component
 	{
+		public Transform parent;
 		public Vector3 position;
 		public Quaternion rotation;
 		public Vector3 localScale = new Vector3(1, 1, 1);
