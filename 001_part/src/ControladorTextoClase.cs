@@ -10,11 +10,13 @@ public class ControladorTextoClase : MonoBehaviour {
 	
 	 public void OnTouchUp(int fingerId){
 		
-		// 3 replays the current paragraph and cancels pending heard-marking.
+		// 3 replays the current paragraph. As with 6 and 7, pending heard-marking stops on the
+		// next frame and the replay, asked for after the delay, marks the paragraph again.
 		if(flecha ==3 && Application.loadedLevelName.Equals("Clase")){
 			Clase.numero =0;
-			Clase.activado =true;
 			Clase.detenerRutina = false;
+			Clase.rutina1 =true;
+			Invoke("activar",.3f);
 			
 		}
 		// 4 pauses; 5 resumes.
