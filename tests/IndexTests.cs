@@ -127,4 +127,22 @@ public class IndexTests : Scene
 		Host.Run(0.2f);
 		Assert.Equal("Clase", Application.loadedLevelName);
 	}
+
+	[Fact]
+	public void NotesButtonOpensTheNotebookOfTheTopicInItsSlotAfterOneSecond()
+	{
+		SeleccionarTema temas = Indice();
+		LecturaNotaTema notas = Boton<LecturaNotaTema>(0, 100);
+		notas.numeroBoton = 2;
+		notas.cargando = Objeto("Cargando");
+		notas.cargando.SetActive(false);
+		Tocar(temas.adelante.transform.position.x, temas.adelante.transform.position.y);
+		Tocar(notas);
+		Assert.True(notas.cargando.activeSelf);
+		Assert.Equal("5", LecturaNotaTema.nombreXml);
+		Host.Run(0.9f);
+		Assert.Equal("Indice", Application.loadedLevelName);
+		Host.Run(0.2f);
+		Assert.Equal("LibretaApuntes", Application.loadedLevelName);
+	}
 }

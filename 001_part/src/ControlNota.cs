@@ -11,13 +11,13 @@ public class ControlNota : MonoBehaviour {
 		// one.
 		if(numeroBoton == 1){ //boton siguiente
 			XMLisExist.moverNota = true;
-			XMLisExist.activado = false;
+			XMLisExist.activado = true;
 			
 		}
 		
 		if(numeroBoton == 2){ //boton anterior
 			XMLisExist.moverNota = true;
-			XMLisExist.activado = true;
+			XMLisExist.activado = false;
 		
 			
 		}

@@ -22,14 +22,14 @@ public class LecturaNotaTema : MonoBehaviour
 	public void OnTouchUp(int fingerId){
 		cargando.SetActive(true);
 		
-		// Each of the three buttons stores its own number as the file name; any other number keeps
-		// the old value.
+		// Each of the three buttons stores the topic in its slot, as LecturaXml does; any other
+		// number keeps the old value.
 		if(numeroBoton == 1){
-			nombreXml = ""+numeroBoton;
+			nombreXml = ""+valorSeccion1;
 		}else if(numeroBoton == 2){
-			nombreXml = ""+numeroBoton;
+			nombreXml = ""+valorSeccion2;
 		}else if(numeroBoton == 3){
-			nombreXml = ""+numeroBoton;
+			nombreXml = ""+valorSeccion3;
 		}
 
 		Invoke ("cambio",1.0f);

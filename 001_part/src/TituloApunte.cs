@@ -7,11 +7,11 @@ public class TituloApunte : MonoBehaviour {
 	void Start () {
 		LanguageManager.current.DummyInitialization();
 
-		// Both languages set the same title. Any other language leaves the text unchanged.
+		// Each language sets its own title. Any other language leaves the text unchanged.
 		if(SettingsManager.GetIdioma() == "es"){
 			texto.text = "Mis Apuntes " ;
 		}else if (SettingsManager.GetIdioma() == "en"){
-			texto.text = "Mis Apuntes ";
+			texto.text = "My Notes ";
 		}
 	}
 	

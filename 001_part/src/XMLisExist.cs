@@ -115,13 +115,13 @@ public class XMLisExist : MonoBehaviour {
 	
 	void LeerNota(){
 
-		// Text comes from group "1", but the line count is read from LecturaXml.nombreXml. With no
-		// stored count it starts at 1.
+		// Text and line count come from group "1", where they are written. With no stored count it
+		// starts at 1.
 		stringNotas = SettingsManager.GetNota(""+numeroNota, "1");
-		if(""+SettingsManager.GetSize(""+numeroNota, LecturaXml.nombreXml) == ""){
+		if(""+SettingsManager.GetSize(""+numeroNota, "1") == ""){
 			AgregarTextoNota.contadorEnter = 1;
 		}else{
-			AgregarTextoNota.contadorEnter = int.Parse(SettingsManager.GetSize(""+numeroNota, LecturaXml.nombreXml));
+			AgregarTextoNota.contadorEnter = int.Parse(SettingsManager.GetSize(""+numeroNota, "1"));
 		}
 	}
 	
