@@ -19,9 +19,9 @@ public class Banner : MonoBehaviour {
 	void Start () {
 		contador = 0;
 		activarBanner = true;
-		ArregloBanner = new string[sizeImg];
-		// Index 0 is never filled or read, so images are numbered 1 to sizeImg-1. For example,
-		// sizeImg 5 gives four banners.
+		ArregloBanner = new string[sizeImg + 1];
+		// Index 0 is never filled or read, so images are numbered 1 to sizeImg. For example,
+		// sizeImg 5 gives five banners.
 		for (int i = 1; i <= ArregloBanner.Length-1; i++) {
 			ArregloBanner[i] =  nombreBanner + i;
 			// Only entries with no stored value are set to "0", so progress saved by an earlier
