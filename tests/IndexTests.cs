@@ -16,12 +16,9 @@ public class IndexTests : Scene
 		temas.texto1 = Texto("Texto1");
 		temas.texto2 = Texto("Texto2", temas.tema2);
 		temas.texto3 = Texto("Texto3", temas.tema3);
-		ControlFlecha atras = Boton<ControlFlecha>(-400, -300);
-		atras.flecha = 1;
-		ControlFlecha adelante = Boton<ControlFlecha>(400, -300);
-		adelante.flecha = 2;
-		temas.atras = atras.gameObject;
-		temas.adelante = adelante.gameObject;
+		GameObject[] flechas = Flechas();
+		temas.atras = flechas[0];
+		temas.adelante = flechas[1];
 		temas.atrasOcultar = Objeto("AtrasOculto");
 		temas.adelanteOcultar = Objeto("AdelanteOculto");
 		for (int k = 0; k < 3; k++)
@@ -46,7 +43,7 @@ public class IndexTests : Scene
 		Assert.Equal(new[] { "Topic 1", "Topic 2", "Topic 3" }, Textos(temas));
 		Assert.False(temas.atras.activeSelf);
 		Assert.True(temas.adelante.activeSelf);
-		Tocar(temas.adelante.transform.position.x, temas.adelante.transform.position.y);
+		Tocar(temas.adelante);
 		Assert.Equal(new[] { "Topic 4", "Topic 5" }, new[] { temas.texto1.text, temas.texto2.text });
 		Assert.False(temas.tema3.activeSelf);
 		Assert.False(temas.adelante.activeSelf);
@@ -54,7 +51,7 @@ public class IndexTests : Scene
 		Assert.Equal(4, LecturaXml.valorSeccion1);
 		Assert.Equal(5, LecturaNotaTema.valorSeccion2);
 		Assert.Equal(6, ControlAcordeon.numeroAcordeon3);
-		Tocar(temas.atras.transform.position.x, temas.atras.transform.position.y);
+		Tocar(temas.atras);
 		Assert.Equal(new[] { "Topic 1", "Topic 2", "Topic 3" }, Textos(temas));
 		Assert.True(temas.tema3.activeSelf);
 		Assert.Equal(1, LecturaXml.valorSeccion1);
@@ -89,9 +86,9 @@ public class IndexTests : Scene
 		Host.Frame();
 		Assert.Equal(new[] { "azul", "verde", "roja" }, System.Array.ConvertAll(banderas, Vista));
 		SettingsManager.SetIdioma("en");
-		Tocar(temas.adelante.transform.position.x, temas.adelante.transform.position.y);
+		Tocar(temas.adelante);
 		Assert.Equal(new[] { "roja", "roja", "roja" }, System.Array.ConvertAll(banderas, Vista));
-		Tocar(temas.atras.transform.position.x, temas.atras.transform.position.y);
+		Tocar(temas.atras);
 		Assert.Equal(new[] { "verde", "roja", "roja" }, System.Array.ConvertAll(banderas, Vista));
 	}
 
@@ -119,7 +116,7 @@ public class IndexTests : Scene
 		Assert.Equal(2, ValorBotones.ValorXml);
 		Assert.Equal("66 %", avance.ClaseEs.text);
 
-		Tocar(temas.adelante.transform.position.x, temas.adelante.transform.position.y);
+		Tocar(temas.adelante);
 		Tocar(lecturas[1]);
 		Assert.Equal("5", LecturaXml.nombreXml);
 		Host.Run(4.2f);
@@ -136,7 +133,7 @@ public class IndexTests : Scene
 		notas.numeroBoton = 2;
 		notas.cargando = Objeto("Cargando");
 		notas.cargando.SetActive(false);
-		Tocar(temas.adelante.transform.position.x, temas.adelante.transform.position.y);
+		Tocar(temas.adelante);
 		Tocar(notas);
 		Assert.True(notas.cargando.activeSelf);
 		Assert.Equal("5", LecturaNotaTema.nombreXml);

@@ -150,7 +150,7 @@ public class LessonTests : Scene
 			Assert.False(GameObject.Find("" + i).renderer.enabled);
 			Assert.False(GameObject.Find("" + i).collider.enabled);
 		}
-		Tocar(atomo.transform.position.x, atomo.transform.position.y);
+		Tocar(atomo);
 		Assert.False(atomo.activeSelf);
 		Assert.True(explosion.activeSelf);
 		Host.Run(1.9f);

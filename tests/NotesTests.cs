@@ -27,12 +27,9 @@ public class NotesTests : Scene
 		notas.textoIndice1 = Texto("Indice1", notas.tema1);
 		notas.textoIndice2 = Texto("Indice2", notas.tema2);
 		notas.textoIndice3 = Texto("Indice3", notas.tema3);
-		ControlFlecha atras = Boton<ControlFlecha>(-400, -300);
-		atras.flecha = 1;
-		ControlFlecha adelante = Boton<ControlFlecha>(400, -300);
-		adelante.flecha = 2;
-		notas.atras = atras.gameObject;
-		notas.adelante = adelante.gameObject;
+		GameObject[] flechas = Flechas();
+		notas.atras = flechas[0];
+		notas.adelante = flechas[1];
 		notas.atrasOcultar = Objeto("AtrasOculto");
 		notas.adelanteOcultar = Objeto("AdelanteOculto");
 		return notas;
@@ -55,7 +52,7 @@ public class NotesTests : Scene
 		Assert.False(notas.sntemas.activeSelf);
 		Assert.Equal(new[] { "Note: 1", "Note: 2", "Note: 3" }, Textos(notas));
 		Assert.False(notas.atras.activeSelf);
-		Tocar(notas.adelante.transform.position.x, notas.adelante.transform.position.y);
+		Tocar(notas.adelante);
 		Assert.Equal("Note: 4", notas.textoIndice1.text);
 		Assert.False(notas.tema2.activeSelf);
 		Assert.False(notas.tema3.activeSelf);
@@ -95,7 +92,7 @@ public class NotesTests : Scene
 		BotonesApuntes cerrar = Boton<BotonesApuntes>(300, 300);
 		cerrar.numeroBoton = 2;
 		Host.Run(0.1f);
-		Tocar(notas.tema2.transform.position.x, notas.tema2.transform.position.y);
+		Tocar(notas.tema2);
 		Assert.Equal("-segunda", lector.texto.text);
 		Host.Run(0.1f);
 		Assert.Equal(0, hoja.transform.position.x);

@@ -50,6 +50,21 @@ public abstract class Scene
 
 	protected static void Tocar(Component boton)
 	{
+		Tocar(boton.gameObject);
+	}
+
+	protected static void Tocar(GameObject boton)
+	{
 		Tocar(boton.transform.position.x, boton.transform.position.y);
+	}
+
+	/// <summary>A pager's back (flecha 1) and forward (flecha 2) arrow buttons.</summary>
+	protected static GameObject[] Flechas()
+	{
+		ControlFlecha atras = Boton<ControlFlecha>(-400, -300);
+		atras.flecha = 1;
+		ControlFlecha adelante = Boton<ControlFlecha>(400, -300);
+		adelante.flecha = 2;
+		return new[] { atras.gameObject, adelante.gameObject };
 	}
 }

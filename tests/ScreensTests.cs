@@ -38,11 +38,11 @@ public class ScreensTests : Scene
 		Host.Load("Publicidad");
 		Host.Frame();
 		Assert.Equal("Banner1", Imagen());
-		Tocar(banner.transform.position.x, banner.transform.position.y);
+		Tocar(banner);
 		Assert.Equal("Banner2", Imagen());
-		Tocar(banner.transform.position.x, banner.transform.position.y);
+		Tocar(banner);
 		Assert.Equal("Banner3", Imagen());
-		Tocar(banner.transform.position.x, banner.transform.position.y);
+		Tocar(banner);
 		Host.Frame();
 		Assert.Equal("Banner1", Imagen());
 		Tocar(cerrar);

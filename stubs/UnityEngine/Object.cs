@@ -113,8 +113,6 @@ namespace UnityEngine
 		internal bool keep;
 		internal bool asset;
 
-		public GameObject() : this("New Game Object") { }
-
 		public GameObject(string name) : this(name, false) { }
 
 		internal GameObject(string name, bool asset)
@@ -173,11 +171,6 @@ namespace UnityEngine
 			return components.Find(c => type.IsInstanceOfType(c));
 		}
 
-		public void SendMessage(string methodName)
-		{
-			SendMessage(methodName, null);
-		}
-
 		public void SendMessage(string methodName, object value)
 		{
 			foreach (Component c in components.ToArray())
@@ -220,22 +213,7 @@ namespace UnityEngine
 			set { gameObject.name = value; }
 		}
 
-		public Component GetComponent(Type type)
-		{
-			return gameObject.GetComponent(type);
-		}
-
-		public void SendMessage(string methodName)
-		{
-			gameObject.SendMessage(methodName);
-		}
-
 		public void SendMessage(string methodName, object value)
-		{
-			gameObject.SendMessage(methodName, value);
-		}
-
-		public void SendMessage(string methodName, object value, SendMessageOptions options)
 		{
 			gameObject.SendMessage(methodName, value);
 		}

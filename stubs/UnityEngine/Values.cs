@@ -14,8 +14,6 @@ namespace UnityEngine
 			this.z = z;
 		}
 
-		public Vector3(float x, float y) : this(x, y, 0) { }
-
 		public float this[int index]
 		{
 			get { return index == 0 ? x : index == 1 ? y : z; }
