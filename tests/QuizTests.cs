@@ -159,10 +159,14 @@ public class QuizTests : Scene
 		SettingsManager.SetIdioma("en");
 		Empezar();
 		Tocar(respuestas[Correcta()]);
-		Tocar(respuestas[(Correcta() + 1) % 3]);
 		Tocar(siguientePregunta);
 		Assert.Equal("Question 2", preguntas.pregunta.text);
 		Assert.True(preguntas.anterior.activeSelf);
+		Tocar(respuestas[(Correcta() + 1) % 3]);
+		Tocar(siguientePregunta);
+		Assert.DoesNotContain(errores, e => e.activeSelf);
+		Tocar(respuestas[(Correcta() + 1) % 3]);
+		Tocar(preguntaAnterior);
 		Assert.DoesNotContain(errores, e => e.activeSelf);
 		Tocar(preguntaAnterior);
 		Assert.Equal("Question 1", preguntas.pregunta.text);
@@ -213,5 +217,13 @@ public class QuizTests : Scene
 		Host.Run(0.1f);
 		Assert.Equal("Ea1p2r1n1fem_es", retro.audio.clip.name);
 		Assert.True(retro.audio.isPlaying);
+
+		// Answered in Spanish only: in English question 1 still reads its question and answers.
+		SettingsManager.SetIdioma("en");
+		Tocar(preguntaAnterior);
+		Host.Frame();
+		Assert.Equal("Ea1preg1n1fem_en", sonido.clip.name);
+		Tocar(bocinas[1]);
+		Assert.Equal("Ea1p1r" + CargarPreguntas.valor2 + "n1fem_en", sonido.clip.name);
 	}
 }

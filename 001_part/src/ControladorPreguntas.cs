@@ -10,8 +10,8 @@ void Start () {
 	}
 
 	/// <summary>
-	/// Valor 1 moves to the next question and hides the wrong-answer marks; Valor 2 moves back.
-	/// Both stop any audio playing and ask for the question to be reloaded.
+	/// Valor 1 moves to the next question and Valor 2 moves back. Both hide the wrong-answer
+	/// marks, stop any audio playing and ask for the question to be reloaded.
 	/// </summary>
 	public void OnTouchUp(int fingerId){
 	if (Valor ==1)
@@ -28,6 +28,7 @@ void Start () {
 		PadreManagerAudioResp.cambiarPregunta=true;
 		CargarPreguntas.iniciarRutina=true;
 		CargarPreguntas.numPregunta--;
+		ValidarRespuesta.ocultar=true;
 	}
 	
 	}

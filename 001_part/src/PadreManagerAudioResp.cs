@@ -95,9 +95,9 @@ public class PadreManagerAudioResp : MonoBehaviour {
 	
 	void ReproducirAudioRespuestas()
 	{		
-		// Answer and question audio plays only while the question is still unanswered in
-		// ContestadoEspa, whatever the current language. numPregunta must be 1 or more.
-		if (CargarPreguntas.ContestadoEspa[CargarPreguntas.numPregunta-1] == 0)
+		// Answer and question audio plays only while the question is still unanswered in the
+		// current language's record. numPregunta must be 1 or more.
+		if ((SettingsManager.GetIdioma () == "en" ? CargarPreguntas.ContestadoIng : CargarPreguntas.ContestadoEspa)[CargarPreguntas.numPregunta-1] == 0)
 		{
 			audio.Stop ();
 			// For example question 2, answer 3, level 1 in Spanish loads "Ea1p2r3n1fem_es".
@@ -131,7 +131,7 @@ public class PadreManagerAudioResp : MonoBehaviour {
 	void ReproducePregunta()
 	{
 
-		if (CargarPreguntas.ContestadoEspa[CargarPreguntas.numPregunta-1] == 0)
+		if ((SettingsManager.GetIdioma () == "en" ? CargarPreguntas.ContestadoIng : CargarPreguntas.ContestadoEspa)[CargarPreguntas.numPregunta-1] == 0)
 		{
 			
 			audio.Stop ();
