@@ -138,6 +138,11 @@ public class NotesTests : Scene
 			botones[k] = Boton<BotonesNotas>(-100 + 100 * k, 200);
 			botones[k].numeroBoton = k + 1;
 		}
+		TouchDragTexto bajar = Boton<TouchDragTexto>(400, 0), subir = Boton<TouchDragTexto>(400, -100);
+		bajar.boton = 1;
+		subir.boton = 2;
+		bajar.texto = subir.texto = mover.textoScroll;
+		bajar.margenError = subir.margenError = 2;
 		Host.Frame();
 		Assert.Equal("-uno", editor.texto.text);
 		Assert.Equal(3, AgregarTextoNota.contadorEnter);
@@ -166,12 +171,29 @@ public class NotesTests : Scene
 		Assert.False(siguiente.gameObject.activeSelf);
 		Assert.True(editor.BotonSigOculto.activeSelf);
 
-		editor.texto.text = "-Nota2\n-dos";
+		// A new note from note 1 passes the occupied note 2, stored as it was, to note 3.
+		Tocar(anterior);
+		Tocar(botones[2]);
+		Host.Frame();
+		Assert.Equal("-Nota3", editor.texto.text);
+		Assert.Equal("-Nota2", SettingsManager.GetNota("2", "1"));
+		Assert.Equal("1", SettingsManager.GetSize("2", "1"));
+		Assert.Equal(1, AgregarTextoNota.contadorEnter);
+
+		Tocar(bajar);
+		Tocar(bajar);
+		editor.texto.text = "-Nota3\n-tres";
 		Tocar(botones[1]);
-		Assert.Equal("-Nota2\n-dos", SettingsManager.GetNota("2", "1"));
+		Assert.Equal("-Nota3\n-tres", SettingsManager.GetNota("3", "1"));
 		Assert.False(mover.textoScroll.activeSelf);
 		Host.Run(0.1f);
 		Assert.Equal(-1024, mover.nota.transform.position.x);
+		// Opened again, the scroll starts over: a tap back cannot leave the text below its start.
+		Tocar(mover);
+		Host.Run(0.1f);
+		Tocar(subir);
+		Host.Frame();
+		Assert.Equal(262, mover.textoScroll.transform.position.y);
 	}
 
 	static AgregarTextoNota Tecla(string nombre, float x)
@@ -210,5 +232,6 @@ public class NotesTests : Scene
 		for (int n = 0; n < 48; n++) Tocar(a);
 		Tocar(a);
 		Assert.Equal("-" + new string('a', 49) + "\n-", nota.text);
+		Assert.Equal(2, AgregarTextoNota.contadorEnter);
 	}
 }

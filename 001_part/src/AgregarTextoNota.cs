@@ -49,6 +49,7 @@ public class AgregarTextoNota : MonoBehaviour {
 				}
 
 		else if(ContadorCaracter.contador >= 50){
+			contadorEnter++;
 			SingletonTeclado.Instance.AddTexto ("\n-");
 			TouchDragTexto.adelante = true;
 			ContadorCaracter.contador =0;	

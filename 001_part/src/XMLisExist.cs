@@ -104,6 +104,7 @@ public class XMLisExist : MonoBehaviour {
 	void CerrarNotas(){
 		// Scroll text returns to y 262 before the note is saved.
 		textoScroll.transform.position = new Vector3(textoScroll.transform.position.x, 262, texto.transform.position.z);
+		TouchDragTexto.contador = 0;
 		botonTache = false;
 		GuardarNotaActual();
 		
@@ -154,10 +155,9 @@ public class XMLisExist : MonoBehaviour {
 		if(""+SettingsManager.GetNota(""+numeroNota, "1") == ""){ //si la nota esta vacia
 			SettingsManager.SetNota("Nota"+numeroNota, ""+numeroNota, "1");
 			stringNotas = "-"+SettingsManager.GetNota(""+numeroNota, "1"); 
-			SettingsManager.GetSize(""+numeroNota, "1");
+			AgregarTextoNota.contadorEnter = 1;
 		}else{
-			stringNotas = "-"+SettingsManager.GetNota(""+numeroNota, "1");
-			SettingsManager.GetSize(""+numeroNota, "1");
+			LeerNota();
 			botonNuevaNota=true;
 			
 		}
