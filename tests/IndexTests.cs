@@ -81,15 +81,24 @@ public class IndexTests : Scene
 		SettingsManager.SetPractica("1", "1");
 		SettingsManager.SetAvanceClaseEsp("010", 2);
 		SettingsManager.SetDatosCuestionarioEN("100000000000", 1, 1);
+		// Progress of all zeros is no work done, and each topic counts only its own score.
+		SettingsManager.SetAvanceClaseEsp("000", 3);
+		SettingsManager.SetAvanceClaseEn("000", 4);
+		SettingsManager.SetDatosCuestionarioEN("100000000000", 5, 1);
+		SettingsManager.SetDatosCuestionarioEN("000000000000", 2, 1);
+		SettingsManager.SetDatosCuestionarioES("000000000000", 4, 1);
 		SeleccionarTema temas = Indice();
 		ValidarBandera[] banderas = { Bandera(1), Bandera(2), Bandera(3) };
 		Host.Frame();
 		Assert.Equal(new[] { "azul", "verde", "roja" }, System.Array.ConvertAll(banderas, Vista));
 		SettingsManager.SetIdioma("en");
 		Tocar(temas.adelante);
-		Assert.Equal(new[] { "roja", "roja", "roja" }, System.Array.ConvertAll(banderas, Vista));
+		Assert.Equal(new[] { "roja", "verde", "roja" }, System.Array.ConvertAll(banderas, Vista));
 		Tocar(temas.atras);
 		Assert.Equal(new[] { "verde", "roja", "roja" }, System.Array.ConvertAll(banderas, Vista));
+		SettingsManager.SetIdioma("es");
+		Tocar(temas.adelante);
+		Assert.Equal(new[] { "roja", "roja", "roja" }, System.Array.ConvertAll(banderas, Vista));
 	}
 
 	[Fact]

@@ -164,6 +164,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				
 				//verificar si contesto alguna de las evaluaciones
+				incrementoEs = 0;
 				if(ValorEvalEspa!=""){				
 					// Adds the questionnaire digits; "1011" gives 3.
 					for(int k = 0; k<= SizeValorEvaluacion-1; k ++){					
@@ -183,7 +184,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				// Green overrides red when any of these holds; the checks run in order red, green,
 				// blue so the last match wins.
-				if(ValorPlayerPrefContestado1 != "" || ValorPlayerPrefContestado1 != j || incrementoEs > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){	
+				if((ValorPlayerPrefContestado1 != "" && ValorPlayerPrefContestado1 != t) || incrementoEs > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
@@ -235,6 +236,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				
 				//verificar si contesto alguna de las evaluaciones
+				incrementoEn = 0;
 				if(ValorEvalIng!=""){				
 					for(int k = 0; k<= SizeValorEvaluacionIng-1; k ++){					
 						incrementoEn = incrementoEn+ int.Parse(ValorEvalIng.Substring(k, 1));
@@ -249,7 +251,7 @@ public class ValidarBandera : MonoBehaviour {
 					banderaAzul.SetActive(false);
 					banderaVerde.SetActive(false);	
 				}
-				if(ValorPlayerPrefContestado1Ing != "" || ValorPlayerPrefContestado1Ing != j || incrementoEn > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){	
+				if((ValorPlayerPrefContestado1Ing != "" && ValorPlayerPrefContestado1Ing != t) || incrementoEn > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
@@ -308,6 +310,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				
 				//verificar si contesto alguna de las evaluaciones
+				incrementoEs1 = 0;
 				if(ValorEvalEspa1!=""){				
 					for(int k = 0; k<= SizeValorEvaluacion1-1; k ++){					
 						incrementoEs1 = incrementoEs1+ int.Parse(ValorEvalEspa1.Substring(k, 1));
@@ -322,7 +325,7 @@ public class ValidarBandera : MonoBehaviour {
 					banderaAzul.SetActive(false);
 					banderaVerde.SetActive(false);	
 				}
-				if(ValorPlayerPrefContestado2 != "" || ValorPlayerPrefContestado2 != j || incrementoEs1 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){	
+				if((ValorPlayerPrefContestado2 != "" && ValorPlayerPrefContestado2 != t) || incrementoEs1 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
@@ -370,6 +373,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				
 				//verificar si contesto alguna de las evaluaciones
+				incrementoEn1 = 0;
 				if(ValorEvalIng1!=""){				
 					for(int k = 0; k<= SizeValorEvaluacionIng1-1; k ++){					
 						incrementoEn1 = incrementoEn1 + int.Parse(ValorEvalIng1.Substring(k, 1));
@@ -384,7 +388,7 @@ public class ValidarBandera : MonoBehaviour {
 					banderaAzul.SetActive(false);
 					banderaVerde.SetActive(false);	
 				}
-				if(ValorPlayerPrefContestado2Ing != "" || ValorPlayerPrefContestado2Ing != j || incrementoEn1 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){	
+				if((ValorPlayerPrefContestado2Ing != "" && ValorPlayerPrefContestado2Ing != t) || incrementoEn1 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
@@ -441,6 +445,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				
 				//verificar si contesto alguna de las evaluaciones				
+				incrementoEs2 = 0;
 				if(ValorEvalEspa2!=""){				
 					for(int k = 0; k<= SizeValorEvaluacion2-1; k ++){					
 						incrementoEs2 = incrementoEs2+ int.Parse(ValorEvalEspa2.Substring(k, 1));
@@ -455,7 +460,7 @@ public class ValidarBandera : MonoBehaviour {
 					banderaAzul.SetActive(false);
 					banderaVerde.SetActive(false);	
 				}
-				if(ValorPlayerPrefContestado3 != "" || ValorPlayerPrefContestado3 != j || incrementoEs2 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){	
+				if((ValorPlayerPrefContestado3 != "" && ValorPlayerPrefContestado3 != t) || incrementoEs2 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
@@ -505,6 +510,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				
 				//verificar si contesto alguna de las evaluaciones				
+				incrementoEn2 = 0;
 				if(ValorEvalIng2!=""){				
 					for(int k = 0; k<= SizeValorEvaluacionIng2-1; k ++){					
 						incrementoEn2 = incrementoEn2+ int.Parse(ValorEvalIng2.Substring(k, 1));
@@ -521,7 +527,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				// Uses != 0 where the other slots use > 0; the two agree because the digits add up
 				// to zero or more.
-				if(ValorPlayerPrefContestado3Ing != "" || ValorPlayerPrefContestado3Ing != j || incrementoEn2 != 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){	
+				if((ValorPlayerPrefContestado3Ing != "" && ValorPlayerPrefContestado3Ing != t) || incrementoEn2 != 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
