@@ -231,7 +231,7 @@ public class NotesTests : Scene
 		Assert.Equal(1, AgregarTextoNota.contadorEnter);
 		for (int n = 0; n < 48; n++) Tocar(a);
 		Tocar(a);
-		Assert.Equal("-" + new string('a', 49) + "\n-", nota.text);
+		Assert.Equal("-" + new string('a', 49) + "\n-a", nota.text);
 		Assert.Equal(2, AgregarTextoNota.contadorEnter);
 	}
 }

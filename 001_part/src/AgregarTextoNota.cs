@@ -50,7 +50,7 @@ public class AgregarTextoNota : MonoBehaviour {
 
 		else if(ContadorCaracter.contador >= 50){
 			contadorEnter++;
-			SingletonTeclado.Instance.AddTexto ("\n-");
+			SingletonTeclado.Instance.AddTexto ("\n-"+gameObject.name);
 			TouchDragTexto.adelante = true;
 			ContadorCaracter.contador =0;	
 		}
