@@ -136,6 +136,9 @@ public class EffectsTests : Scene
 	[Fact]
 	public void CountdownShowsInItsTextThenTheButtonAppears()
 	{
+		// The count runs from the screen's load, not from the app's start.
+		Host.Run(7);
+		Host.Load("Ayuda");
 		GameObject go = new GameObject("Cuenta");
 		Muestrabtn muestra = (Muestrabtn)go.AddComponent(typeof(Muestrabtn));
 		muestra.btn = new GameObject("Ayuda");

@@ -34,7 +34,7 @@ public class Muestrabtn : MonoBehaviour {
 			//condicion mientras el numero sea mayor a 0 ejecutaremos el codigo
 		if (numero > 0) {
 				//cuenta el tiempo desde 5 hasta 0
-			numero = (int) (6 - Time.time);
+			numero = (int) (6 - Time.timeSinceLevelLoad);
 				//muestra el tiempo en consola
 			print(numero);
 

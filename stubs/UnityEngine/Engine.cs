@@ -10,6 +10,12 @@ namespace UnityEngine
 	{
 		public static float time { get; internal set; }
 		public static float deltaTime { get; internal set; }
+		internal static float levelLoad;
+
+		public static float timeSinceLevelLoad
+		{
+			get { return time - levelLoad; }
+		}
 	}
 
 	public static class Application

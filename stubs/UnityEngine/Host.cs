@@ -38,7 +38,7 @@ namespace UnityEngine
 			invokes.Clear();
 			routines.Clear();
 			PlayerPrefs.DeleteAll();
-			Time.time = Time.deltaTime = 0;
+			Time.time = Time.deltaTime = Time.levelLoad = 0;
 			frame = 0;
 			pendingLevel = null;
 			Application.loadedLevelName = "";
@@ -73,6 +73,7 @@ namespace UnityEngine
 				if (!go.keep) go.Kill();
 			}
 			Application.loadedLevelName = screen;
+			Time.levelLoad = Time.time;
 			Action build;
 			if (screens.TryGetValue(screen, out build)) build();
 		}
