@@ -88,6 +88,19 @@ public class LessonTests : Scene
 		Host.Run(0.15f);
 		Assert.Equal("010", SettingsManager.GetAvanceClaseEsp(2));
 		Assert.Equal("AcertadoEs", Textura(clase.BarraEsp));
+
+		// A change of picture removes every point of the last one, whatever its slide number.
+		ManejadorImagenes imagenes = (ManejadorImagenes)GameObject.Find("Clase").GetComponent(typeof(ManejadorImagenes));
+		imagenes.imagenes = new[] { imagenes.imagenes[0], new NumeroDeImagenes { imagenPrincipal = new Texture2D(), puntos = new[] { Punto(11, 0) } } };
+		ManejadorImagenes.valorImagenMostrar = 1;
+		ManejadorImagenes.cambiarImagen = true;
+		Host.Frame();
+		Assert.Null(GameObject.Find("2"));
+		ManejadorImagenes.valorImagenMostrar = 0;
+		ManejadorImagenes.cambiarImagen = true;
+		Host.Frame();
+		Assert.Null(GameObject.Find("11"));
+		Assert.NotNull(GameObject.Find("2"));
 	}
 
 	[Fact]

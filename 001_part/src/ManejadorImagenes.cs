@@ -13,6 +13,7 @@ public class ManejadorImagenes : MonoBehaviour {
 	public Renderer myRenderer;
 	
 	private NumeroDePuntos currentPuntos;
+	private GameObject[] puntosCreados = new GameObject[0];
 	public static bool cambiarImagen;
 	
 	void Start () {
@@ -35,16 +36,17 @@ public class ManejadorImagenes : MonoBehaviour {
 		currentImagenes = imagenes[valorImagenMostrar];
 		myRenderer.material.mainTexture = currentImagenes.imagenPrincipal;
 
-		// Only one object each named "1" through "10" is removed. Points with other slide numbers
-		// stay in the scene.
-		for(int i=0; i < 10; i++){
-			Destroy(GameObject.Find(""+(i+1)));
+		// Removes every point created for the last picture, whatever its slide number.
+		for(int i=0; i < puntosCreados.Length; i++){
+			Destroy(puntosCreados[i]);
 			
 		}
+		puntosCreados = new GameObject[imagenes[valorImagenMostrar].puntos.Length];
 		for(int i=0; i < imagenes[valorImagenMostrar].puntos.Length; i++){
 			GameObject thisPunto = (GameObject)GameObject.Instantiate(Resources.Load("PuntoSlide"), currentImagenes.puntos[i].posicionPunto, transform.rotation);
 			// puntoSlideValues parses this name back into the slide number when tapped.
 			thisPunto.name = ""+currentImagenes.puntos[i].valorSlide;
+			puntosCreados[i] = thisPunto;
 			
 			
 		}
