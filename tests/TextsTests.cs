@@ -171,6 +171,28 @@ public class TextsTests : Scene
 	}
 
 	[Fact]
+	public void MusicPlacedInAScreenStaysOneWhenTheScreenComesBack()
+	{
+		GameObject copia = null;
+		Host.Register("MainMenu", () =>
+		{
+			copia = new GameObject("audio");
+			copia.AddComponent(typeof(SoundCamera));
+			copia.audio.clip = new AudioClip();
+		});
+		Host.Load("MainMenu");
+		GameObject musica = copia;
+		Host.Frame();
+		Application.LoadLevel("Indice");
+		Host.Frame();
+		Application.LoadLevel("MainMenu");
+		Host.Run(0.1f);
+		Assert.Same(musica, GameObject.Find("audio"));
+		Assert.True(musica.audio.isPlaying);
+		Assert.True(copia == null);
+	}
+
+	[Fact]
 	public void MenuAndTitleClipsPlayAfterTheirDelaysAndTheTitleAgainOnRequest()
 	{
 		GameObject go = new GameObject("Menu");

@@ -5,6 +5,8 @@ using UnityEngine;
 [RequireComponent(typeof(AudioSource))]
 public class SoundCamera : MonoBehaviour 
 {
+	private static SoundCamera musica;
+
 	public SoundCamera()
 	{
 
@@ -14,9 +16,15 @@ public class SoundCamera : MonoBehaviour
 	void Start()
 	{
 		// Only the object named "audio" survives scene loads, so music continues; other copies
-		// stop with their scene.
+		// stop with their scene. A screen that comes back drops its new copy for the kept one.
 		if(name == "audio")
 		{
+			if(musica != null && musica != this)
+			{
+				Destroy(gameObject);
+				return;
+			}
+			musica = this;
 			DontDestroyOnLoad(gameObject);
 		}
 		// Start plays again each time a new copy starts; a surviving copy does not restart.
