@@ -59,10 +59,10 @@ public class touchFingerId : MonoBehaviour {
 			}
 			
 			
+			// With no touch left, the last position the device gave stands for the finger's.
 			if(myTouch == null || !myTouch.HasValue)
 			{
-				Touch myTouch2 = myTouch.Value;
-				SendMessage("OnTouchUpThis",Camera.main.ScreenToWorldPoint(myTouch2.position));
+				SendMessage("OnTouchUpThis",Camera.main.ScreenToWorldPoint(Input.mousePosition));
 			}
 			else
 			{
