@@ -27,7 +27,13 @@ public class ObjectSerializer
         // Appends ".xml" under Resources so LoadObject can find the file using the same path
         // without the extension.
         TextWriter writer = new StreamWriter(Application.dataPath + "/Resources/" + resourcePath + ".xml");
-        serializer.Serialize(writer, source);
-        writer.Close();
+        try
+        {
+            serializer.Serialize(writer, source);
+        }
+        finally
+        {
+            writer.Close();
+        }
     }
 }
