@@ -31,7 +31,8 @@ public class Efectos : MonoBehaviour
 	// Update is called once per frame
 	void Update ()
 	{
-		// tiempo is never reset, so after 1.5 s every enabled effect is started again each frame.
+		// tiempo is never reset, so after 1.5 s every enabled effect is called each frame; iTween drops
+		// a call while the same tween still runs, so each effect ends and then starts again.
 		tiempo = tiempo + Time.deltaTime;
 		if(tiempo >= 1.5f)
 		{

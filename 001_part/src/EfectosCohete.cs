@@ -40,8 +40,9 @@ public class EfectosCohete : MonoBehaviour {
 	float tiempo;
 
 	/// <summary>
-	/// Once 1.5 seconds have passed, every enabled effect starts again on each frame, because
-	/// tiempo is never reset.
+	/// Once 1.5 seconds have passed, every enabled effect is called on each frame, because
+	/// tiempo is never reset; iTween drops a call while the same tween still runs, so each effect
+	/// ends and then starts again.
 	/// </summary>
 	void Update () {
 		//aumenta el tiempo
