@@ -70,7 +70,7 @@ public class Clase : MonoBehaviour {
 	/// <summary>
 	/// Holds the sprite animation for 2.3 seconds when the scene starts.
 	/// </summary>
-	IEnumerator SecuenceTexts(){
+	IEnumerator PausarAnimacion(){
 		SpriteAnimation.detenerAnimation = true;
 		yield return new WaitForSeconds(2.3f);
 		SpriteAnimation.detenerAnimation = false;
@@ -151,11 +151,11 @@ public class Clase : MonoBehaviour {
 		}
 		// Started only once per instance.
 		if (!stopCallCoroutine)  {
-			StartCoroutine(SecuenceTexts());
+			StartCoroutine(PausarAnimacion());
 			stopCallCoroutine = true ;
 		}
-		// Stops every coroutine on this component, including a pending Example, so the interrupted
-		// paragraph is not marked heard.
+		// Stops every coroutine on this component, including a pending MarcarLeido, so the
+		// interrupted paragraph is not marked heard.
 		if(!detenerRutina){
 			detenerRutina =true ;
 			StopAllCoroutines();
@@ -225,11 +225,11 @@ public class Clase : MonoBehaviour {
 			audio.clip = sound;
 			
 			audio.Play();
-		// rutina1 keeps at most one Example waiting. It is set back when Example ends or when a
-		// control stops the coroutines.
+		// rutina1 keeps at most one MarcarLeido waiting. It is set back when MarcarLeido ends or
+		// when a control stops the coroutines.
 		if(rutina1){
 			rutina1 = false;
-		StartCoroutine(Example());
+		StartCoroutine(MarcarLeido());
 		}
 	}
 	
@@ -239,7 +239,7 @@ public class Clase : MonoBehaviour {
 	/// Marks the paragraph heard once the clip length has elapsed, then rewrites the full digit
 	/// string. For example, [0,1,1,0] is stored as "0110".
 	/// </summary>
-	IEnumerator Example() {
+	IEnumerator MarcarLeido() {
 		print (audio.clip.length);
 		yield return new WaitForSeconds(audio.clip.length);
 		rutina1 =true;

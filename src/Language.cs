@@ -30,10 +30,10 @@ public class LanguageList
 		return list;
 	}
 	
-	public static void SaveList(LanguageList weaponList)
+	public static void SaveList(LanguageList languageList)
 	{
 		// Always saves under "Languages", whatever resource the list was loaded from.
-		ObjectSerializer.SaveObject(weaponList, resourcePath);
+		ObjectSerializer.SaveObject(languageList, resourcePath);
 	}
 }
 

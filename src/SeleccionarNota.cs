@@ -59,7 +59,7 @@ public class SeleccionarNota : MonoBehaviour
 	}
 	
 	//Esperar 2.3 segundos antes de continuar a otra pagina
-	IEnumerator SecuenceTexts()
+	IEnumerator DetenerAnimacion()
 	{
 		SpriteAnimation.detenerAnimation = true;
 		yield return new WaitForSeconds(2.3f);
@@ -131,7 +131,7 @@ public class SeleccionarNota : MonoBehaviour
 
 		if (!stopCallCoroutine) {
 			// Runs once; it only freezes sprite animations, the wait after it delays nothing.
-			StartCoroutine(SecuenceTexts());
+			StartCoroutine(DetenerAnimacion());
 			stopCallCoroutine = true;
 		}
 		//Activa la navegación

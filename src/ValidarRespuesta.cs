@@ -28,8 +28,8 @@ public class ValidarRespuesta : MonoBehaviour {
 	
 	public GameObject PregyRep;
 
-	string cadena3;
-	string cadena4;
+	string acordeonEs;
+	string acordeonEn;
 
 	public static bool ocultar;
 
@@ -239,25 +239,25 @@ public class ValidarRespuesta : MonoBehaviour {
 			// language, so answering again adds the same entry again.
 			if(SettingsManager.GetIdioma()=="es")
 			{
-				cadena3 = SettingsManager.GetDatosAcordeonES(1);
+				acordeonEs = SettingsManager.GetDatosAcordeonES(1);
 				
-				cadena3 = cadena3+"\n\nP:  "+
+				acordeonEs = acordeonEs+"\n\nP:  "+
 					LanguageManager.current.GetStringSpecific("P"+CargarPreguntas.numPregunta+"N"+ CargarPreguntas.numNivel)+"\nR:  "+
 						LanguageManager.current.GetStringSpecific("R1P"+CargarPreguntas.numPregunta+"N"+CargarPreguntas.numNivel);
 				
-				SettingsManager.SetDatosAcordeonES(cadena3, 1);
+				SettingsManager.SetDatosAcordeonES(acordeonEs, 1);
 				
 			}
 			
 			if(SettingsManager.GetIdioma()=="en")
 			{
-				cadena4 = SettingsManager.GetDatosAcordeonEN(1);
+				acordeonEn = SettingsManager.GetDatosAcordeonEN(1);
 				
-				cadena4 = cadena4 + "\n\nP:  "+
+				acordeonEn = acordeonEn + "\n\nP:  "+
 					LanguageManager.current.GetStringSpecific("P"+CargarPreguntas.numPregunta+"N"+ CargarPreguntas.numNivel)+"\nR:  "+
 						LanguageManager.current.GetStringSpecific("R1P"+CargarPreguntas.numPregunta+"N"+CargarPreguntas.numNivel);
 				
-				SettingsManager.SetDatosAcordeonEN(cadena4, 1);
+				SettingsManager.SetDatosAcordeonEN(acordeonEn, 1);
 				
 				
 			}
