@@ -56,9 +56,7 @@ public class LanguageManager : MonoBehaviour
 				//Si la aplicación solo ocupa la base de datos del cuestionario, cargar solo eso
 				if(Application.loadedLevelName.Equals ("Evaluacion"))
 				{
-					// Goes through the property, which now returns _current, so it is the same
-					// instance.
-					current.languages = LanguageList.LoadList("Cuestionario1").list;
+					_current.languages = LanguageList.LoadList("Cuestionario1").list;
 					// Five levels: each gets an equal share, and a remainder is dropped; 23
 					// entries give 4 per level.
 					CargarPreguntas.PxNivel = _current.languages.Count/5;
@@ -106,11 +104,11 @@ public class LanguageManager : MonoBehaviour
 		// Any setting other than "es", including unset, shows English.
 		if(SettingsManager.GetIdioma() == "es")
 		{
-			return lang.ES.ToString();
+			return lang.ES;
 		}
 		else
 		{
-			return lang.EN.ToString();
+			return lang.EN;
 		}
 	}
 	

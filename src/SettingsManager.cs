@@ -10,9 +10,6 @@ public class SettingsManager : MonoBehaviour
 
 	public static string GetNota(string numeroNota, string numeroTema)
 	{
-		// Plain concatenation can collide: note "1" topic "12" and note "11" topic "2" both give
-		// "Nota1Tema12"? No: they give "Nota1Tema12" and "Nota11Tema2", but longer keys may still
-		// overlap, so keep note numbers apart from topic numbers.
 		return PlayerPrefs.GetString("Nota"+numeroNota+"Tema"+numeroTema);
 	}
 	

@@ -32,7 +32,7 @@ public class SingletonTeclado : MonoBehaviour {
 	public void BorrarTexto(){
 	// Deleting happens right away, but adding waits until Update, so a deletion followed by an
 	// addition in the same frame still keeps the order.
-	s_quitarTexto = textoNota.text.ToString();
+	s_quitarTexto = textoNota.text;
 		if(s_quitarTexto != string.Empty){
 	s_quitarTexto = s_quitarTexto.Substring(0,s_quitarTexto.Length -1);
 			textoNota.text = string.Empty + s_quitarTexto;

@@ -100,7 +100,7 @@ public class SpriteAnimation : MonoBehaviour
 			{
 				elapsedTime = 0;
 				IncrementFrame();
-				myRenderer.material.mainTexture = current.textures[currentFrame] as Texture;
+				myRenderer.material.mainTexture = current.textures[currentFrame];
 			}
 			elapsedTime += Time.deltaTime;
 		}

@@ -12,7 +12,7 @@ public class TouchAtomo : MonoBehaviour {
 		{
 		// The flag asks the parent to schedule the reveal; this object only swaps the atom for the
 		// explosion.
-		PadreTouchAtomo.cambio = true;;
+		PadreTouchAtomo.cambio = true;
 			atomo.SetActive(false);
 			explosion.SetActive(true);
 		}

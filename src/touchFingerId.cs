@@ -60,7 +60,7 @@ public class touchFingerId : MonoBehaviour {
 			
 			
 			// With no touch left, the last position the device gave stands for the finger's.
-			if(myTouch == null || !myTouch.HasValue)
+			if(!myTouch.HasValue)
 			{
 				SendMessage("OnTouchUpThis",Camera.main.ScreenToWorldPoint(Input.mousePosition));
 			}
