@@ -147,20 +147,20 @@ public class ValidarBandera : MonoBehaviour {
 					}					
 				}
 				//este for valida que este vacio la variable del playerprefs
-				string t ="";
+				string ceros ="";
 				// Builds a string of zeros as long as the progress, the form meaning nothing done;
 				// for length 3 it is "000".
 				for(int i = 0; i<= (validarVacio.Length)-1; i++){
 					validarVacio[i] = 0;					
-					t = t + validarVacio[i];
+					ceros = ceros + validarVacio[i];
 				}
 				//este for rellena el contador de verdaderos
-				string j ="";
+				string unos ="";
 				// Builds a string of ones as long as the progress, the form meaning everything
 				// done; for length 3 it is "111".
 				for(int i = 0; i<= (validarContestado.Length)-1; i++){
 					validarContestado[i] = 1;					
-					j = j + validarContestado[i];
+					unos = unos + validarContestado[i];
 				}
 				
 				//verificar si contesto alguna de las evaluaciones
@@ -176,7 +176,7 @@ public class ValidarBandera : MonoBehaviour {
 				
 				// Red when there is no progress, all zeros, or no questionnaire score and no
 				// practice mark.
-				if(ValorPlayerPrefContestado1 == "" || ValorPlayerPrefContestado1.Equals(t) || (incrementoEs == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion1) == "")){
+				if(ValorPlayerPrefContestado1 == "" || ValorPlayerPrefContestado1.Equals(ceros) || (incrementoEs == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion1) == "")){
 					//bandera roja no ha realizado ninguna actividad
 					banderaRoja.SetActive(true);
 					banderaAzul.SetActive(false);
@@ -184,7 +184,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				// Green overrides red when any of these holds; the checks run in order red, green,
 				// blue so the last match wins.
-				if((ValorPlayerPrefContestado1 != "" && ValorPlayerPrefContestado1 != t) || incrementoEs > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){	
+				if((ValorPlayerPrefContestado1 != "" && ValorPlayerPrefContestado1 != ceros) || incrementoEs > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
@@ -192,7 +192,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 
 				//si contesto en su totalidad la opcion azul}
-				if(ValorPlayerPrefContestado1 != "" && ValorPlayerPrefContestado1 == j && incrementoEs == (SizeValorEvaluacion-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){
+				if(ValorPlayerPrefContestado1 != "" && ValorPlayerPrefContestado1 == unos && incrementoEs == (SizeValorEvaluacion-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){
 					//bandera azul
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(true);
@@ -223,16 +223,16 @@ public class ValidarBandera : MonoBehaviour {
 					}					
 				}
 				//este for valida que este vacio la variable del playerprefs
-				string t ="";
+				string ceros ="";
 				for(int i = 0; i<= (validarVacio.Length)-1; i++){
 					validarVacio[i] = 0;					
-					t = t + validarVacio[i];
+					ceros = ceros + validarVacio[i];
 				}
 				//este for rellena el contador de verdaderos
-				string j ="";
+				string unos ="";
 				for(int i = 0; i<= (validarContestado.Length)-1; i++){
 					validarContestado[i] = 1;					
-					j = j + validarContestado[i];
+					unos = unos + validarContestado[i];
 				}
 				
 				//verificar si contesto alguna de las evaluaciones
@@ -245,13 +245,13 @@ public class ValidarBandera : MonoBehaviour {
 					incrementoEn = 0;
 				}
 				
-				if(ValorPlayerPrefContestado1Ing == "" || ValorPlayerPrefContestado1Ing.Equals(t) || (incrementoEn == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion1) == "")){
+				if(ValorPlayerPrefContestado1Ing == "" || ValorPlayerPrefContestado1Ing.Equals(ceros) || (incrementoEn == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion1) == "")){
 					//bandera roja no ha realizado ninguna actividad
 					banderaRoja.SetActive(true);
 					banderaAzul.SetActive(false);
 					banderaVerde.SetActive(false);	
 				}
-				if((ValorPlayerPrefContestado1Ing != "" && ValorPlayerPrefContestado1Ing != t) || incrementoEn > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){	
+				if((ValorPlayerPrefContestado1Ing != "" && ValorPlayerPrefContestado1Ing != ceros) || incrementoEn > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
@@ -259,7 +259,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				
 				//si contesto en su totalidad la opcion azul}
-				if(ValorPlayerPrefContestado1Ing != "" && ValorPlayerPrefContestado1Ing == j && incrementoEn == (SizeValorEvaluacionIng-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){
+				if(ValorPlayerPrefContestado1Ing != "" && ValorPlayerPrefContestado1Ing == unos && incrementoEn == (SizeValorEvaluacionIng-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion1) == "1"){
 					//bandera azul
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(true);
@@ -297,16 +297,16 @@ public class ValidarBandera : MonoBehaviour {
 					}					
 				}
 				//este for valida que este vacio la variable del playerprefs
-				string t ="";
+				string ceros ="";
 				for(int i = 0; i<= (validarVacio1.Length)-1; i++){
 					validarVacio1[i] = 0;					
-					t = t + validarVacio1[i];
+					ceros = ceros + validarVacio1[i];
 				}
 				//este for rellena el contador de verdaderos
-				string j ="";
+				string unos ="";
 				for(int i = 0; i<= (validarContestado1.Length)-1; i++){
 					validarContestado1[i] = 1;					
-					j = j + validarContestado1[i];
+					unos = unos + validarContestado1[i];
 				}
 				
 				//verificar si contesto alguna de las evaluaciones
@@ -319,13 +319,13 @@ public class ValidarBandera : MonoBehaviour {
 					incrementoEs1 = 0;
 				}
 				
-				if(ValorPlayerPrefContestado2 == "" || ValorPlayerPrefContestado2.Equals(t) || (incrementoEs1 == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion2) == "")){
+				if(ValorPlayerPrefContestado2 == "" || ValorPlayerPrefContestado2.Equals(ceros) || (incrementoEs1 == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion2) == "")){
 					//bandera roja no ha realizado ninguna actividad
 					banderaRoja.SetActive(true);
 					banderaAzul.SetActive(false);
 					banderaVerde.SetActive(false);	
 				}
-				if((ValorPlayerPrefContestado2 != "" && ValorPlayerPrefContestado2 != t) || incrementoEs1 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){	
+				if((ValorPlayerPrefContestado2 != "" && ValorPlayerPrefContestado2 != ceros) || incrementoEs1 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
@@ -333,7 +333,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				
 				//si contesto en su totalidad la opcion azul}
-				if(ValorPlayerPrefContestado2 != "" && ValorPlayerPrefContestado2 == j && incrementoEs1 == (SizeValorEvaluacion1-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){
+				if(ValorPlayerPrefContestado2 != "" && ValorPlayerPrefContestado2 == unos && incrementoEs1 == (SizeValorEvaluacion1-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){
 					//bandera azul
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(true);
@@ -360,16 +360,16 @@ public class ValidarBandera : MonoBehaviour {
 					}					
 				}
 				//este for valida que este vacio la variable del playerprefs
-				string t ="";
+				string ceros ="";
 				for(int i = 0; i<= (validarVacio1.Length)-1; i++){
 					validarVacio1[i] = 0;					
-					t = t + validarVacio1[i];
+					ceros = ceros + validarVacio1[i];
 				}
 				//este for rellena el contador de verdaderos
-				string j ="";
+				string unos ="";
 				for(int i = 0; i<= (validarContestado1.Length)-1; i++){
 					validarContestado1[i] = 1;					
-					j = j + validarContestado1[i];
+					unos = unos + validarContestado1[i];
 				}
 				
 				//verificar si contesto alguna de las evaluaciones
@@ -382,13 +382,13 @@ public class ValidarBandera : MonoBehaviour {
 					incrementoEn1 = 0;
 				}
 				
-				if(ValorPlayerPrefContestado2Ing == "" || ValorPlayerPrefContestado2Ing.Equals(t) || (incrementoEn1 == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion2) == "")){
+				if(ValorPlayerPrefContestado2Ing == "" || ValorPlayerPrefContestado2Ing.Equals(ceros) || (incrementoEn1 == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion2) == "")){
 					//bandera roja no ha realizado ninguna actividad
 					banderaRoja.SetActive(true);
 					banderaAzul.SetActive(false);
 					banderaVerde.SetActive(false);	
 				}
-				if((ValorPlayerPrefContestado2Ing != "" && ValorPlayerPrefContestado2Ing != t) || incrementoEn1 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){	
+				if((ValorPlayerPrefContestado2Ing != "" && ValorPlayerPrefContestado2Ing != ceros) || incrementoEn1 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
@@ -396,7 +396,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				
 				//si contesto en su totalidad la opcion azul}
-				if(ValorPlayerPrefContestado2Ing != "" && ValorPlayerPrefContestado2Ing == j && incrementoEn1 == (SizeValorEvaluacionIng1-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){
+				if(ValorPlayerPrefContestado2Ing != "" && ValorPlayerPrefContestado2Ing == unos && incrementoEn1 == (SizeValorEvaluacionIng1-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion2) == "1"){
 					//bandera azul
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(true);
@@ -431,16 +431,16 @@ public class ValidarBandera : MonoBehaviour {
 					}					
 				}
 				//este for valida que este vacio la variable del playerprefs
-				string t ="";
+				string ceros ="";
 				for(int i = 0; i<= (validarVacio2.Length)-1; i++){
 					validarVacio2[i] = 0;					
-					t = t + validarVacio2[i];
+					ceros = ceros + validarVacio2[i];
 				}
 				//este for rellena el contador de verdaderos
-				string j ="";
+				string unos ="";
 				for(int i = 0; i<= (validarContestado2.Length)-1; i++){
 					validarContestado2[i] = 1;					
-					j = j + validarContestado2[i];
+					unos = unos + validarContestado2[i];
 					
 				}
 				
@@ -454,13 +454,13 @@ public class ValidarBandera : MonoBehaviour {
 					incrementoEs2 = 0;
 				}
 				
-				if(ValorPlayerPrefContestado3 == "" || ValorPlayerPrefContestado3.Equals(t) || (incrementoEs2 == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion3) == "")){
+				if(ValorPlayerPrefContestado3 == "" || ValorPlayerPrefContestado3.Equals(ceros) || (incrementoEs2 == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion3) == "")){
 					//bandera roja no ha realizado ninguna actividad
 					banderaRoja.SetActive(true);
 					banderaAzul.SetActive(false);
 					banderaVerde.SetActive(false);	
 				}
-				if((ValorPlayerPrefContestado3 != "" && ValorPlayerPrefContestado3 != t) || incrementoEs2 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){	
+				if((ValorPlayerPrefContestado3 != "" && ValorPlayerPrefContestado3 != ceros) || incrementoEs2 > 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
@@ -468,7 +468,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				
 				//si contesto en su totalidad la opcion azul}
-				if(ValorPlayerPrefContestado3 != "" && ValorPlayerPrefContestado3 == j && incrementoEs2 == (SizeValorEvaluacion2-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){
+				if(ValorPlayerPrefContestado3 != "" && ValorPlayerPrefContestado3 == unos && incrementoEs2 == (SizeValorEvaluacion2-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){
 					//bandera azul
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(true);
@@ -496,16 +496,16 @@ public class ValidarBandera : MonoBehaviour {
 					}					
 				}
 				//este for valida que este vacio la variable del playerprefs
-				string t ="";
+				string ceros ="";
 				for(int i = 0; i<= (validarVacio2.Length)-1; i++){
 					validarVacio2[i] = 0;					
-					t = t + validarVacio2[i];
+					ceros = ceros + validarVacio2[i];
 				}
 				//este for rellena el contador de verdaderos
-				string j ="";
+				string unos ="";
 				for(int i = 0; i<= (validarContestado2.Length)-1; i++){
 					validarContestado2[i] = 1;					
-					j = j + validarContestado2[i];
+					unos = unos + validarContestado2[i];
 					
 				}
 				
@@ -519,7 +519,7 @@ public class ValidarBandera : MonoBehaviour {
 					incrementoEn2 = 0;
 				}
 				
-				if(ValorPlayerPrefContestado3Ing == "" || ValorPlayerPrefContestado3Ing.Equals(t) || (incrementoEn2 == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion3) == "")){
+				if(ValorPlayerPrefContestado3Ing == "" || ValorPlayerPrefContestado3Ing.Equals(ceros) || (incrementoEn2 == 0 && SettingsManager.GetPractica("" + SeleccionarTema.seccion3) == "")){
 					//bandera roja no ha realizado ninguna actividad
 					banderaRoja.SetActive(true);
 					banderaAzul.SetActive(false);
@@ -527,7 +527,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				// Uses != 0 where the other slots use > 0; the two agree because the digits add up
 				// to zero or more.
-				if((ValorPlayerPrefContestado3Ing != "" && ValorPlayerPrefContestado3Ing != t) || incrementoEn2 != 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){	
+				if((ValorPlayerPrefContestado3Ing != "" && ValorPlayerPrefContestado3Ing != ceros) || incrementoEn2 != 0 || SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){	
 					//bandera verde
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(false);
@@ -535,7 +535,7 @@ public class ValidarBandera : MonoBehaviour {
 				}
 				
 				//si contesto en su totalidad la opcion azul}
-				if(ValorPlayerPrefContestado3Ing != "" && ValorPlayerPrefContestado3Ing == j && incrementoEn2 == (SizeValorEvaluacionIng2-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){
+				if(ValorPlayerPrefContestado3Ing != "" && ValorPlayerPrefContestado3Ing == unos && incrementoEn2 == (SizeValorEvaluacionIng2-1) && SettingsManager.GetPractica ("" + SeleccionarTema.seccion3) == "1"){
 					//bandera azul
 					banderaRoja.SetActive(false);
 					banderaAzul.SetActive(true);
